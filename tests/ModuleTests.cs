@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Erp.UI.Proc.VerifyExistingConfig;
+using Ice.Lib;
+using Ice.Lib.Framework;
+using Ice.Lib.Searches;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class ModuleTests : IDisposable
+{
+   readonly List<string> messages = new List<string>();
+   readonly VerifyExistingConfigForm form;
+
+   public ModuleTests()
+   {
+      EpiMessageBox.Answer = text => { messages.Add(text); return DialogResult.OK; };
+      form = (VerifyExistingConfigForm)new Ice.Lib.App.Launch { Session = new Ice.Core.Session() }.Start();
+      form.Show();
+   }
+
+   public void Dispose()
+   {
+      if (!form.IsDisposed) form.Close();
+      EpiMessageBox.Answer = null;
+      SearchForm.Answer = null;
+   }
+
+   T Find<T>(string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+   DataRowView Param => form.Trans.EpiDataViews["ReportParam"].dataView[0];
+   DataView Parts => form.Trans.EpiDataViews["partList"].dataView;
+   void Click(string name) => Find<Button>(name).PerformClick();
+   TabControl Sheets => form.mainPanel1.Controls.OfType<TabControl>().Single();
+
+   void PickParts(params string[] partNums)
+   {
+      SearchForm.Answer = found => found.Rows.Cast<DataRow>().Where(r => partNums.Contains(r["PartNum"]));
+      Sheets.SelectedIndex = 1;
+      Click("btnPartLookup");
+   }
+
+   [Fact]
+   public void Launch_OpensBothSheetsWithTheDefaultParameterRow()
+   {
+      Assert.Equal("VerifyExistingConfig.log", Param["LogFileName"]);
+      Assert.Equal("VerifyExistingConfig.log", form.mainPanel1.detailPanel1.txtFilename.Text);
+      Assert.Equal(new[] { "Selection", "Filter" }, Sheets.TabPages.Cast<TabPage>().Select(p => p.Text));
+      Assert.Equal("Part...", Find<Button>("btnPartLookup").Text);
+   }
+
+   [Fact]
+   public void Launch_WithoutSession_IsRefusedWithInvalidSender()
+   {
+      ApplicationException refused = Assert.Throws<ApplicationException>(() => new Ice.Lib.App.Launch().Start());
+      Assert.Equal("invalidSender", refused.Message);
+   }
+
+   [Fact]
+   public void Close_DetachesTheTableHandlers()
+   {
+      DataRowView param = Param;
+      param["RecurringTask"] = true;
+      form.Close();
+      param["AgentSchedNum"] = 0L;
+      Assert.Equal(true, param["RecurringTask"]);
+   }
+}
