@@ -138,7 +138,7 @@ namespace Erp.UI.Proc.VerifyExistingConfig
             string partList = "";
             partList = EpiReportFunctions.CreateList(this.dsPartList.PartList, "PartNum");
             this.TranBeginEdit();
-            this.ReportParmsView.dataView[this.ReportParmsView.Row]["PartsList"] = partList;
+            this.ReportParmsView.dataView[this.ReportParmsView.Row]["PartList"] = partList;
             this.TranEndEdit(this.ReportParmsView.dataView[this.ReportParmsView.Row]);
         }
         
