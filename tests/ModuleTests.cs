@@ -69,4 +69,34 @@ public class ModuleTests : IDisposable
       param["AgentSchedNum"] = 0L;
       Assert.Equal(true, param["RecurringTask"]);
    }
+
+   [Fact]
+   public void Options_ReachTheParameterRow()
+   {
+      form.mainPanel1.detailPanel1.txtFilename.Text = "run.log";
+      foreach (string box in new[] { "chkUpdateSIValues", "chkVerifyQuotes", "chkVerifyOrders", "chkVerifyJobs" }) Find<CheckBox>(box).Checked = true;
+      Assert.Equal("run.log", Param["LogFileName"]);
+      foreach (string column in new[] { "UpdateSIValues", "VerifyExistingQuotes", "VerifyExistingOrders", "VerifyExistingJobs" }) Assert.Equal(true, Param[column]);
+   }
+
+   [Fact]
+   public void ScheduleRules_LockRecurringWithoutScheduleAndScheduleOnceATaskExists()
+   {
+      TextBox schedule = Find<TextBox>("txtAgentSchedNum");
+      CheckBox recurring = Find<CheckBox>("chkRecurring");
+      Assert.False(recurring.Enabled);
+      schedule.Text = "3";
+      Assert.True(recurring.Enabled);
+      recurring.Checked = true;
+      schedule.Text = "0";
+      Assert.Equal(false, Param["RecurringTask"]);
+      Assert.False(recurring.Enabled);
+
+      schedule.Text = "3";
+      Find<TextBox>("txtAgentTaskNum").Text = "7";
+      Click("btnSubmitToAgent");
+      Click("btnOpenAgentTask");
+      Assert.Empty(messages);
+      Assert.True(schedule.ReadOnly);
+   }
 }
