@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -148,21 +149,47 @@ namespace Infragistics.Win.UltraWinGrid
       public UltraGrid()
       {
          AllowUserToAddRows = false;
-         // An edit the bound row refuses is dropped, with the row's other pending changes, and the grid stays usable.
          DataError += (s, e) =>
          {
             e.ThrowException = false;
-            CancelEdit();
-            BindingContext[DataSource, DataMember].CancelCurrentEdit();
+            Refuse();
          };
+      }
+
+      /// <summary>An edit the bound row refuses is dropped, with the row's other pending changes, and the grid stays usable.</summary>
+      void Refuse()
+      {
+         CancelEdit();
+         BindingContext[DataSource, DataMember].CancelCurrentEdit();
+         // Mono's grid keeps showing the cancelled row: binding again shows the rows as they are.
+         BeginInvoke((Action)(() => { object rows = DataSource; DataSource = null; DataSource = rows; }));
+      }
+
+      /// <summary>Leaving the grid saves the row being edited, as the host's grid does.</summary>
+      protected override void OnLeave(EventArgs e)
+      {
+         base.OnLeave(e);
+         if (DataSource == null) return;
+         try { BindingContext[DataSource, DataMember].EndCurrentEdit(); }
+         catch (DataException ex)
+         {
+            MessageBox.Show(ex.Message);
+            Refuse();
+         }
       }
 
       public void BeginInit() { }
       public void EndInit() { }
 
-      protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+      protected override void OnMouseDown(MouseEventArgs e)
       {
-         if (e.KeyCode != Keys.Down || DataSource == null || (CurrentCell != null && CurrentCell.RowIndex < Rows.Count - 1)) return base.ProcessDataGridViewKey(e);
+         Focus();
+         base.OnMouseDown(e);
+      }
+
+      protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+      {
+         if (keyData != Keys.Down || DataSource == null || (CurrentCell != null && CurrentCell.RowIndex < Rows.Count - 1)) return base.ProcessCmdKey(ref msg, keyData);
          EndEdit();
          BindingContext[DataSource, DataMember].AddNew();
          return true;

@@ -99,4 +99,54 @@ public class ModuleTests : IDisposable
       Assert.Empty(messages);
       Assert.True(schedule.ReadOnly);
    }
+
+   [Fact]
+   public void PartButton_FillsTheGridWithThePartsPickedAndCancelKeepsThem()
+   {
+      List<object> offered = null;
+      SearchForm.Answer = found =>
+      {
+         offered = found.Rows.Cast<DataRow>().Select(r => r["PartNum"]).ToList();
+         return found.Rows.Cast<DataRow>().Where(r => "P1 P2".Contains(r["PartNum"].ToString()));
+      };
+      Sheets.SelectedIndex = 1;
+      Click("btnPartLookup");
+      Assert.Equal(new object[] { "P1", "P2", "P3" }, offered);
+      Assert.Equal(new object[] { "Steel bracket", "Pump housing" }, Parts.Cast<DataRowView>().Select(r => r["PartDescription"]));
+      Assert.Equal(2, form.mainPanel1.filterPanel1.partPanel1.grdPart.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+      Assert.Equal("P1~P2", form.mainPanel1.detailPanel1.txtPart.Text);
+
+      SearchForm.Answer = found => null;
+      Click("btnPartLookup");
+      Assert.Equal(2, Parts.Count);
+   }
+
+   [Fact]
+   public void GridEntry_FillsAKnownPartAndRefusesAnUnknownOrExternallyConfiguredOne()
+   {
+      DataGridView grid = form.mainPanel1.filterPanel1.partPanel1.grdPart;
+      Sheets.SelectedIndex = 1;
+      foreach (string partNum in new[] { "P3", "NOPART", "CFG1" })
+      {
+         CurrencyManager rows = (CurrencyManager)form.BindingContext[Parts];
+         rows.AddNew();
+         grid.CurrentCell = grid.Rows[rows.Position].Cells["PartNum"];
+         grid.BeginEdit(false);
+         grid.EditingControl.Text = partNum;
+         grid.EndEdit();
+      }
+      Assert.Equal(new object[] { "P3" }, Parts.Cast<DataRowView>().Select(r => r["PartNum"]));
+      Assert.Equal("Gear shaft", Parts[0]["PartDescription"]);
+      Assert.Equal(new[] { "invalidPartNum", "invalidPartNum" }, messages);
+   }
+
+   string LogFile()
+   {
+      string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
+      form.mainPanel1.detailPanel1.txtFilename.Text = log;
+      Find<CheckBox>("chkVerifyQuotes").Checked = true;
+      return log;
+   }
+
+   const string Options = " UpdateSIValues=False VerifyExistingQuotes=True VerifyExistingOrders=False VerifyExistingJobs=False";
 }
