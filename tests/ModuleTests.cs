@@ -149,4 +149,64 @@ public class ModuleTests : IDisposable
    }
 
    const string Options = " UpdateSIValues=False VerifyExistingQuotes=True VerifyExistingOrders=False VerifyExistingJobs=False";
+
+   [Fact]
+   public void Submit_RunsTheProcessWithThePickedPartsAndOptions()
+   {
+      PickParts("P1", "P2");
+      string log = LogFile();
+      Click("btnSubmit");
+      Assert.Equal(new[] { "P1" + Options, "P2" + Options }, File.ReadAllLines(log));
+   }
+
+   [Fact]
+   public void SubmitToAgent_ScheduledNow_RunsTheProcess()
+   {
+      PickParts("P3");
+      string log = LogFile();
+      Click("btnSubmitToAgent");
+      Assert.Equal(new[] { "P3" + Options }, File.ReadAllLines(log));
+   }
+
+   [Fact]
+   public void OpenAgentTask_BringsBackTheOptionsAndReloadsTheParts()
+   {
+      PickParts("P1", "P2");
+      string log = LogFile();
+      Click("btnSubmitToAgent");
+      Click("btnClear");
+      Click("btnOpenAgentTask");
+      Assert.Equal(log, Param["LogFileName"]);
+      Assert.Equal(true, Param["VerifyExistingQuotes"]);
+      Assert.Equal(new object[] { "P1", "P2" }, Parts.Cast<DataRowView>().Select(r => r["PartNum"]));
+   }
+
+   [Fact]
+   public void TaskDefinition_BringsBackTheSavedProcessTask()
+   {
+      PickParts("P2");
+      Find<CheckBox>("chkVerifyJobs").Checked = true;
+      Click("btnSaveProcessTask");
+      Find<CheckBox>("chkVerifyJobs").Checked = false;
+      Click("btnTaskDefinition");
+      Assert.Equal(true, Param["VerifyExistingJobs"]);
+      Assert.Equal("P2", Param["PartList"]);
+   }
+
+   [Fact]
+   public void Clear_EmptiesThePartsAndRestoresTheDefaultOptions()
+   {
+      PickParts("P1");
+      Find<CheckBox>("chkVerifyOrders").Checked = true;
+      Click("btnClear");
+      Assert.Equal(0, Parts.Count);
+      Assert.Equal(false, Param["VerifyExistingOrders"]);
+      Assert.False(Find<CheckBox>("chkVerifyOrders").Checked);
+   }
+
+   [Fact]
+   public void TokenList_ComesFromTheServer()
+   {
+      Assert.Contains("Today", ((EpiProcedureTrans)form.Trans).GetTokenList("Date").Split('~'));
+   }
 }
