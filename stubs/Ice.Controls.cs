@@ -279,7 +279,7 @@ namespace Ice.Lib.Searches
          CancelButton = cancel;
       }
 
-      public static IEnumerable<DataRow> Pick(DataTable found, bool multiSelect)
+      internal static IEnumerable<DataRow> Pick(DataTable found, bool multiSelect)
       {
          if (Answer != null) return Answer(found);
          using (SearchForm form = new SearchForm(found, multiSelect))

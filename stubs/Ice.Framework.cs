@@ -49,9 +49,8 @@ namespace Ice.Lib.Framework
 
    public class EpiNotifyArgs : EventArgs
    {
-      public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType type) { Row = row; }
-      public EpiNotifyArgs(object sender, int row, int column) { Row = row; }
-      public int Row { get; }
+      public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType type) { }
+      public EpiNotifyArgs(object sender, int row, int column) { }
    }
 
    /// <summary>A named view of a table, with its current row and the rules that style the controls bound to it.</summary>
@@ -103,7 +102,7 @@ namespace Ice.Lib.Framework
       public bool TransChangeData { get; private set; }
 
       /// <summary>Raised by row rules: the controls bound to a binding take or lose a setting.</summary>
-      public event Action<string, SettingStyle, bool> ControlSetting;
+      internal event Action<string, SettingStyle, bool> ControlSetting;
 
       public virtual void TransactionLoad() { }
 
