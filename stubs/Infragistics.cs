@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -149,33 +148,22 @@ namespace Infragistics.Win.UltraWinGrid
       public UltraGrid()
       {
          AllowUserToAddRows = false;
+         // An edit the bound row refuses is dropped, with the row's other pending changes, and the grid stays usable.
          DataError += (s, e) =>
          {
             e.ThrowException = false;
-            Refuse();
+            CancelEdit();
+            BindingContext[DataSource, DataMember].CancelCurrentEdit();
+            // Mono's grid keeps showing the cancelled row: binding again shows the rows as they are.
+            BeginInvoke((Action)(() => { object rows = DataSource; DataSource = null; DataSource = rows; }));
          };
-      }
-
-      /// <summary>An edit the bound row refuses is dropped, with the row's other pending changes, and the grid stays usable.</summary>
-      void Refuse()
-      {
-         CancelEdit();
-         BindingContext[DataSource, DataMember].CancelCurrentEdit();
-         // Mono's grid keeps showing the cancelled row: binding again shows the rows as they are.
-         BeginInvoke((Action)(() => { object rows = DataSource; DataSource = null; DataSource = rows; }));
       }
 
       /// <summary>Leaving the grid saves the row being edited, as the host's grid does.</summary>
       protected override void OnLeave(EventArgs e)
       {
          base.OnLeave(e);
-         if (DataSource == null) return;
-         try { BindingContext[DataSource, DataMember].EndCurrentEdit(); }
-         catch (DataException ex)
-         {
-            MessageBox.Show(ex.Message);
-            Refuse();
-         }
+         if (DataSource != null) BindingContext[DataSource, DataMember].EndCurrentEdit();
       }
 
       public void BeginInit() { }
