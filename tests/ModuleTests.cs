@@ -179,6 +179,11 @@ public class ModuleTests : IDisposable
       Assert.Equal(log, Param["LogFileName"]);
       Assert.Equal(true, Param["VerifyExistingQuotes"]);
       Assert.Equal(new object[] { "P1", "P2" }, Parts.Cast<DataRowView>().Select(r => r["PartNum"]));
+
+      EpiProcedureTrans trans = (EpiProcedureTrans)form.Trans;
+      trans.ClearDataSets();
+      trans.GetParamsFromAgent("SystemTaskAgent", 0L, 0);
+      Assert.Equal(log, Param["LogFileName"]);
    }
 
    [Fact]

@@ -110,9 +110,9 @@ namespace Erp.Adapters
          {
             reportSetting = this.reportBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
             {
-               // The server result is merged only when parameters are already loaded; with no
-               // parameter rows, reportData is left unchanged.
-               if (reportData.VerifyExistingConfigParam.Count > 0)
+               // The server result is merged only when it holds parameters; with no parameter
+               // rows, reportData is left unchanged.
+               if (reportSetting.VerifyExistingConfigParam.Count > 0)
                {
                   reportData.Clear();
                   reportData.Merge(reportSetting, false, System.Data.MissingSchemaAction.Ignore);
