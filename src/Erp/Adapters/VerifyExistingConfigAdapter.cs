@@ -101,14 +101,14 @@ namespace Erp.Adapters
       /// <summary>
       /// Set the parameters of Report From Server side
       /// </summary>
-      public bool GetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+      public bool GetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
       {
          bool ret = true;
          VerifyExistingConfigDataSet reportSetting;
 
          try 
          {
-            reportSetting = this.reportBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+            reportSetting = this.reportBO.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
             {
                // The server result is merged only when it holds parameters; with no parameter
                // rows, reportData is left unchanged.
@@ -170,7 +170,7 @@ namespace Erp.Adapters
          return ret;
       }
 
-      public bool SubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+      public bool SubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
       {
          bool ret = true;
          
@@ -178,7 +178,7 @@ namespace Erp.Adapters
             {
                // The process name passed here must match the one used by SaveProcessTask so the
                // agent runs the same process.
-               reportBO.SubmitToAgent(reportData, agentID, angetSchedNum, agentTaskNum, "Erp.UIProc.VerifyExistingConfig");
+               reportBO.SubmitToAgent(reportData, agentID, agentSchedNum, agentTaskNum, "Erp.UIProc.VerifyExistingConfig");
             }
             catch
             {
