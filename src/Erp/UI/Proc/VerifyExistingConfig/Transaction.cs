@@ -63,12 +63,12 @@ namespace Erp.UI.Proc.VerifyExistingConfig
         {
             // With no schedule, RecurringTask is read-only. Once a task number exists, the
             // schedule can no longer be changed.
-            Ice.Lib.ExtendedProps.RowRule ses1 = new Ice.Lib.ExtendedProps.RowRule("AgentSchedNum", Ice.Lib.ExtendedProps.RuleCondition.Equals, 0);
-            ses1.AddAction(Ice.Lib.ExtendedProps.RuleAction.AddControlSettings(this, "ReportParam.RecurringTask", Ice.Lib.ExtendedProps.SettingStyle.ReadOnly));
-            this.ReportParmsView.AddRowRule(ses1);
-            Ice.Lib.ExtendedProps.RowRule ses2 = new Ice.Lib.ExtendedProps.RowRule("AgentTaskNum", Ice.Lib.ExtendedProps.RuleCondition.GreaterThan, 0);
-            ses2.AddAction(Ice.Lib.ExtendedProps.RuleAction.AddControlSettings(this, "ReportParam.AgentSchedNum", Ice.Lib.ExtendedProps.SettingStyle.ReadOnly));
-            this.ReportParmsView.AddRowRule(ses2);
+            Ice.Lib.ExtendedProps.RowRule noScheduleRule = new Ice.Lib.ExtendedProps.RowRule("AgentSchedNum", Ice.Lib.ExtendedProps.RuleCondition.Equals, 0);
+            noScheduleRule.AddAction(Ice.Lib.ExtendedProps.RuleAction.AddControlSettings(this, "ReportParam.RecurringTask", Ice.Lib.ExtendedProps.SettingStyle.ReadOnly));
+            this.ReportParmsView.AddRowRule(noScheduleRule);
+            Ice.Lib.ExtendedProps.RowRule hasTaskRule = new Ice.Lib.ExtendedProps.RowRule("AgentTaskNum", Ice.Lib.ExtendedProps.RuleCondition.GreaterThan, 0);
+            hasTaskRule.AddAction(Ice.Lib.ExtendedProps.RuleAction.AddControlSettings(this, "ReportParam.AgentSchedNum", Ice.Lib.ExtendedProps.SettingStyle.ReadOnly));
+            this.ReportParmsView.AddRowRule(hasTaskRule);
         }
         
         private void setExtendProps()
