@@ -78,15 +78,12 @@ namespace Erp.Adapters
       {
          bool getNewReturn = true;
 
-         VerifyExistingConfigDataSet tmpDS;
-
          try 
          { 
             // Clearing first keeps rows from an earlier load out of the merged result.
             reportData.Clear();
-            tmpDS = reportBO.GetNewParameters();
             // Columns the server sends that the local schema lacks are dropped, not added.
-            reportData.Merge(tmpDS, false, System.Data.MissingSchemaAction.Ignore);
+            reportData.Merge(reportBO.GetNewParameters(), false, System.Data.MissingSchemaAction.Ignore);
          }
          catch 
          {

@@ -135,8 +135,7 @@ namespace Erp.UI.Proc.VerifyExistingConfig
         {
             // The grid rows are flattened into one parameter string. It must run before a direct
             // run, an agent submit or a task save, so that each one carries the current selection.
-            string partList = "";
-            partList = EpiReportFunctions.CreateList(this.dsPartList.PartList, "PartNum");
+            string partList = EpiReportFunctions.CreateList(this.dsPartList.PartList, "PartNum");
             this.TranBeginEdit();
             this.ReportParmsView.dataView[this.ReportParmsView.Row]["PartList"] = partList;
             this.TranEndEdit(this.ReportParmsView.dataView[this.ReportParmsView.Row]);
@@ -145,14 +144,9 @@ namespace Erp.UI.Proc.VerifyExistingConfig
         private bool LookupPart(bool showSearch, string tableID, string loadString)
         {
             System.Data.DataSet ds;
-            string whereClause;
-            whereClause = "";
-            bool allowSOBrowse;
-            allowSOBrowse = false;
-            bool reloadBrowse;
-            reloadBrowse = false;
-            bool retVal;
-            retVal = false;
+            string whereClause = "";
+            bool reloadBrowse = false;
+            bool retVal = false;
             
             try
             {
@@ -235,12 +229,9 @@ namespace Erp.UI.Proc.VerifyExistingConfig
         
         protected override bool adapterGetNewParameters()
         {
-            bool getNewResult;
-            getNewResult = true;
             // The part list is cleared so a new parameter set starts with no parts selected.
             this.clearFilters();
-            getNewResult = this.adapter.GetNewParameters();
-            return getNewResult;
+            return this.adapter.GetNewParameters();
         }
         
         private void LookupTable_ColumnChanging(object sender, System.Data.DataColumnChangeEventArgs ea)
@@ -262,8 +253,7 @@ namespace Erp.UI.Proc.VerifyExistingConfig
         {
             // The pending edit is committed before other columns of the same row are set.
             ea.Row.EndEdit();
-            string colName;
-            colName = ea.Column.ColumnName;
+            string colName = ea.Column.ColumnName;
             if ((colName == "AgentSchedNum"))
             {
                 // With no schedule there can be no recurrence, so RecurringTask is cleared. Notify
